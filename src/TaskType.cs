@@ -1,0 +1,8 @@
+using System;
+
+namespace Jalrinix.TaskSchedule;
+
+public class TaskType
+{
+    public Guid Id { get; set; }
+}
